@@ -1,6 +1,5 @@
 class Program
 {
-    [System.STAThread]
     static void Main()
     {
         System.Console.WriteLine(unvell.ReoScript.Prompt.ShowDialog("Your name:", "Example"));
