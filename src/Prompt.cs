@@ -44,8 +44,10 @@ namespace unvell.ReoScript
             prompt.Controls.Add(table);
 
             // Closing the window any way other than Accept returns an empty string, never null, so
-            // callers cannot tell a cancel from accepted empty text.
-            return prompt.ShowDialog() == DialogResult.OK ? textBox.Text : "";
+            // callers cannot tell a cancel from accepted empty text. Disposing the form once the
+            // text is read releases its window and controls, which closing a modal form does not.
+            using (prompt)
+                return prompt.ShowDialog() == DialogResult.OK ? textBox.Text : "";
         }
     }
 }
